@@ -1,0 +1,20 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class TurretUpdateTwo : TurretUpdateBase
+{
+
+    public BulletChange bulletChange;
+
+    void Awake()
+    {
+        哪个塔 = "二号塔";
+    }
+
+    public override void Button炮管添加(string name)
+    {
+        base.Button炮管添加(name);
+
+        bulletChange.当前炮塔 = gameObject.name;
+    }
+}
