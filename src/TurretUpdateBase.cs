@@ -258,17 +258,15 @@ public class TurretUpdateBase : MonoBehaviour
     }
 
     /// <summary>
-    /// Restores saved slots at start. A slot is rebuilt when both its slot key and an ammo-type key
-    /// exist under this tower's prefix. The two keys are stored separately, so the ammo key is
-    /// checked per tower and not per slot. If several ammo keys exist for the same tower, a saved
-    /// slot gets one attack component and a label write for each of them, and the last block to
-    /// match sets the label text.
+    /// Restores saved slots at start. A slot is rebuilt with the ammo type saved as the value of its
+    /// slot key under this tower's prefix, so each slot gets back only its own attack component and
+    /// labels.
     /// </summary>
     void 炮塔数据加载()
     {
         // 1层
 
-        if (PlayerPrefs.HasKey(哪个塔 + "一层左炮管") && PlayerPrefs.HasKey(哪个塔 + "机关枪"))
+        if (PlayerPrefs.GetString(哪个塔 + "一层左炮管") == "机关枪")
         {
             // AddComponent attaches a new instance on every call. It does not replace an attack
             // component already on the slot.
@@ -280,7 +278,7 @@ public class TurretUpdateBase : MonoBehaviour
 
         }
 
-        if (PlayerPrefs.HasKey(哪个塔 + "一层中炮管") && PlayerPrefs.HasKey(哪个塔 + "机关枪"))
+        if (PlayerPrefs.GetString(哪个塔 + "一层中炮管") == "机关枪")
         {
             中间炮位_基座位置_1层.AddComponent<TurretAttack_JiGuanQiang>();
             炮塔数据加载专用(一层中炮管Name, 一层中炮管攻速, 一层中炮管伤害, 一层中炮管技能, "机关枪", 机关枪攻速, 机关枪伤害, "暂无");
@@ -288,7 +286,7 @@ public class TurretUpdateBase : MonoBehaviour
 
         }
 
-        if (PlayerPrefs.HasKey(哪个塔 + "一层右炮管") && PlayerPrefs.HasKey(哪个塔 + "机关枪"))
+        if (PlayerPrefs.GetString(哪个塔 + "一层右炮管") == "机关枪")
         {
             右边炮位_基座位置_1层.AddComponent<TurretAttack_JiGuanQiang>();
             炮塔数据加载专用(一层右炮管Name, 一层右炮管攻速, 一层右炮管伤害, 一层右炮管技能, "机关枪", 机关枪攻速, 机关枪伤害, "暂无");
@@ -298,21 +296,21 @@ public class TurretUpdateBase : MonoBehaviour
 
         //2层
 
-        if (PlayerPrefs.HasKey(哪个塔 + "二层左炮管") && PlayerPrefs.HasKey(哪个塔 + "机关枪"))
+        if (PlayerPrefs.GetString(哪个塔 + "二层左炮管") == "机关枪")
         {
             左边炮位_基座位置_2层.AddComponent<TurretAttack_JiGuanQiang>();
             炮塔数据加载专用(二层左炮管Name, 二层左炮管攻速, 二层左炮管伤害, 二层左炮管技能, "机关枪", 机关枪攻速, 机关枪伤害, "暂无");
             button二层左炮管添加.gameObject.SetActive(false);
         }
 
-        if (PlayerPrefs.HasKey(哪个塔 + "二层中炮管") && PlayerPrefs.HasKey(哪个塔 + "机关枪"))
+        if (PlayerPrefs.GetString(哪个塔 + "二层中炮管") == "机关枪")
         {
             中间炮位_基座位置_2层.AddComponent<TurretAttack_JiGuanQiang>();
             炮塔数据加载专用(二层中炮管Name, 二层中炮管攻速, 二层中炮管伤害, 二层中炮管技能, "机关枪", 机关枪攻速, 机关枪伤害, "暂无");
             button二层中炮管添加.gameObject.SetActive(false);
         }
 
-        if (PlayerPrefs.HasKey(哪个塔 + "二层右炮管") && PlayerPrefs.HasKey(哪个塔 + "机关枪"))
+        if (PlayerPrefs.GetString(哪个塔 + "二层右炮管") == "机关枪")
         {
             右边炮位_基座位置_2层.AddComponent<TurretAttack_JiGuanQiang>();
             炮塔数据加载专用(二层右炮管Name, 二层右炮管攻速, 二层右炮管伤害, 二层右炮管技能, "机关枪", 机关枪攻速, 机关枪伤害, "暂无");
@@ -321,7 +319,7 @@ public class TurretUpdateBase : MonoBehaviour
         }
 
         //3层
-        if (PlayerPrefs.HasKey(哪个塔 + "三层左炮管") && PlayerPrefs.HasKey(哪个塔 + "机关枪"))
+        if (PlayerPrefs.GetString(哪个塔 + "三层左炮管") == "机关枪")
         {
             左边炮位_基座位置_3层.AddComponent<TurretAttack_JiGuanQiang>();
             炮塔数据加载专用(三层左炮管Name, 三层左炮管攻速, 三层左炮管伤害, 三层左炮管技能, "机关枪", 机关枪攻速, 机关枪伤害, "暂无");
@@ -329,7 +327,7 @@ public class TurretUpdateBase : MonoBehaviour
 
         }
 
-        if (PlayerPrefs.HasKey(哪个塔 + "三层中炮管") && PlayerPrefs.HasKey(哪个塔 + "机关枪"))
+        if (PlayerPrefs.GetString(哪个塔 + "三层中炮管") == "机关枪")
         {
             中间炮位_基座位置_3层.AddComponent<TurretAttack_JiGuanQiang>();
             炮塔数据加载专用(三层中炮管Name, 三层中炮管攻速, 三层中炮管伤害, 三层中炮管技能, "机关枪", 机关枪攻速, 机关枪伤害, "暂无");
@@ -337,7 +335,7 @@ public class TurretUpdateBase : MonoBehaviour
 
         }
 
-        if (PlayerPrefs.HasKey(哪个塔 + "三层右炮管") && PlayerPrefs.HasKey(哪个塔 + "机关枪"))
+        if (PlayerPrefs.GetString(哪个塔 + "三层右炮管") == "机关枪")
         {
             右边炮位_基座位置_3层.AddComponent<TurretAttack_JiGuanQiang>();
             炮塔数据加载专用(三层右炮管Name, 三层右炮管攻速, 三层右炮管伤害, 三层右炮管技能, "机关枪", 机关枪攻速, 机关枪伤害, "暂无");
@@ -345,14 +343,14 @@ public class TurretUpdateBase : MonoBehaviour
         }
         // 聚合
 
-        if (PlayerPrefs.HasKey(哪个塔 + "一层左炮管") && PlayerPrefs.HasKey(哪个塔 + "聚合炮"))
+        if (PlayerPrefs.GetString(哪个塔 + "一层左炮管") == "聚合炮")
         {
             左边炮位_基座位置_1层.AddComponent<TurretAttack_JuHePao>();
             炮塔数据加载专用(一层左炮管Name, 一层左炮管攻速, 一层左炮管伤害, 一层左炮管技能, "聚合炮", 聚合炮攻速, 聚合炮伤害, "暂无");
             button一层左炮管添加.gameObject.SetActive(false);
         }
 
-        if (PlayerPrefs.HasKey(哪个塔 + "一层中炮管") && PlayerPrefs.HasKey(哪个塔 + "聚合炮"))
+        if (PlayerPrefs.GetString(哪个塔 + "一层中炮管") == "聚合炮")
         {
             中间炮位_基座位置_1层.AddComponent<TurretAttack_JuHePao>();
             炮塔数据加载专用(一层中炮管Name, 一层中炮管攻速, 一层中炮管伤害, 一层中炮管技能, "聚合炮", 聚合炮攻速, 聚合炮伤害, "暂无");
@@ -360,7 +358,7 @@ public class TurretUpdateBase : MonoBehaviour
 
         }
 
-        if (PlayerPrefs.HasKey(哪个塔 + "一层右炮管") && PlayerPrefs.HasKey(哪个塔 + "聚合炮"))
+        if (PlayerPrefs.GetString(哪个塔 + "一层右炮管") == "聚合炮")
         {
             右边炮位_基座位置_1层.AddComponent<TurretAttack_JuHePao>();
             炮塔数据加载专用(一层右炮管Name, 一层右炮管攻速, 一层右炮管伤害, 一层右炮管技能, "聚合炮", 聚合炮攻速, 聚合炮伤害, "暂无");
@@ -370,21 +368,21 @@ public class TurretUpdateBase : MonoBehaviour
 
         //2层
 
-        if (PlayerPrefs.HasKey(哪个塔 + "二层左炮管") && PlayerPrefs.HasKey(哪个塔 + "聚合炮"))
+        if (PlayerPrefs.GetString(哪个塔 + "二层左炮管") == "聚合炮")
         {
             左边炮位_基座位置_2层.AddComponent<TurretAttack_JuHePao>();
             炮塔数据加载专用(二层左炮管Name, 二层左炮管攻速, 二层左炮管伤害, 二层左炮管技能, "聚合炮", 聚合炮攻速, 聚合炮伤害, "暂无");
             button二层左炮管添加.gameObject.SetActive(false);
         }
 
-        if (PlayerPrefs.HasKey(哪个塔 + "二层中炮管") && PlayerPrefs.HasKey(哪个塔 + "聚合炮"))
+        if (PlayerPrefs.GetString(哪个塔 + "二层中炮管") == "聚合炮")
         {
             中间炮位_基座位置_2层.AddComponent<TurretAttack_JuHePao>();
             炮塔数据加载专用(二层中炮管Name, 二层中炮管攻速, 二层中炮管伤害, 二层中炮管技能, "聚合炮", 聚合炮攻速, 聚合炮伤害, "暂无");
             button二层中炮管添加.gameObject.SetActive(false);
         }
 
-        if (PlayerPrefs.HasKey(哪个塔 + "二层右炮管") && PlayerPrefs.HasKey(哪个塔 + "聚合炮"))
+        if (PlayerPrefs.GetString(哪个塔 + "二层右炮管") == "聚合炮")
         {
             右边炮位_基座位置_2层.AddComponent<TurretAttack_JuHePao>();
             炮塔数据加载专用(二层右炮管Name, 二层右炮管攻速, 二层右炮管伤害, 二层右炮管技能, "聚合炮", 聚合炮攻速, 聚合炮伤害, "暂无");
@@ -393,7 +391,7 @@ public class TurretUpdateBase : MonoBehaviour
         }
         //3层
 
-        if (PlayerPrefs.HasKey(哪个塔 + "三层左炮管") && PlayerPrefs.HasKey(哪个塔 + "聚合炮"))
+        if (PlayerPrefs.GetString(哪个塔 + "三层左炮管") == "聚合炮")
         {
             左边炮位_基座位置_3层.AddComponent<TurretAttack_JuHePao>();
             炮塔数据加载专用(三层左炮管Name, 三层左炮管攻速, 三层左炮管伤害, 三层左炮管技能, "聚合炮", 聚合炮攻速, 聚合炮伤害, "暂无");
@@ -401,7 +399,7 @@ public class TurretUpdateBase : MonoBehaviour
 
         }
 
-        if (PlayerPrefs.HasKey(哪个塔 + "三层中炮管") && PlayerPrefs.HasKey(哪个塔 + "聚合炮"))
+        if (PlayerPrefs.GetString(哪个塔 + "三层中炮管") == "聚合炮")
         {
             中间炮位_基座位置_3层.AddComponent<TurretAttack_JuHePao>();
             炮塔数据加载专用(三层中炮管Name, 三层中炮管攻速, 三层中炮管伤害, 三层中炮管技能, "聚合炮", 聚合炮攻速, 聚合炮伤害, "暂无");
@@ -409,7 +407,7 @@ public class TurretUpdateBase : MonoBehaviour
 
         }
 
-        if (PlayerPrefs.HasKey(哪个塔 + "三层右炮管") && PlayerPrefs.HasKey(哪个塔 + "聚合炮"))
+        if (PlayerPrefs.GetString(哪个塔 + "三层右炮管") == "聚合炮")
         {
             右边炮位_基座位置_3层.AddComponent<TurretAttack_JuHePao>();
             炮塔数据加载专用(三层右炮管Name, 三层右炮管攻速, 三层右炮管伤害, 三层右炮管技能, "聚合炮", 聚合炮攻速, 聚合炮伤害, "暂无");
@@ -417,14 +415,14 @@ public class TurretUpdateBase : MonoBehaviour
         }
         //激光弹
 
-        if (PlayerPrefs.HasKey(哪个塔 + "一层左炮管") && PlayerPrefs.HasKey(哪个塔 + "激光弹"))
+        if (PlayerPrefs.GetString(哪个塔 + "一层左炮管") == "激光弹")
         {
             左边炮位_基座位置_1层.AddComponent<TurretAttack_JiGuangDan>();
             炮塔数据加载专用(一层左炮管Name, 一层左炮管攻速, 一层左炮管伤害, 一层左炮管技能, "激光弹", 激光弹攻速, 激光弹伤害, "暂无");
             button一层左炮管添加.gameObject.SetActive(false);
         }
 
-        if (PlayerPrefs.HasKey(哪个塔 + "一层中炮管") && PlayerPrefs.HasKey(哪个塔 + "激光弹"))
+        if (PlayerPrefs.GetString(哪个塔 + "一层中炮管") == "激光弹")
         {
             中间炮位_基座位置_1层.AddComponent<TurretAttack_JiGuangDan>();
             炮塔数据加载专用(一层中炮管Name, 一层中炮管攻速, 一层中炮管伤害, 一层中炮管技能, "激光弹", 激光弹攻速, 激光弹伤害, "暂无");
@@ -432,7 +430,7 @@ public class TurretUpdateBase : MonoBehaviour
 
         }
 
-        if (PlayerPrefs.HasKey(哪个塔 + "一层右炮管") && PlayerPrefs.HasKey(哪个塔 + "激光弹"))
+        if (PlayerPrefs.GetString(哪个塔 + "一层右炮管") == "激光弹")
         {
             右边炮位_基座位置_1层.AddComponent<TurretAttack_JiGuangDan>();
             炮塔数据加载专用(一层右炮管Name, 一层右炮管攻速, 一层右炮管伤害, 一层右炮管技能, "激光弹", 激光弹攻速, 激光弹伤害, "暂无");
@@ -442,21 +440,21 @@ public class TurretUpdateBase : MonoBehaviour
 
         //2层
 
-        if (PlayerPrefs.HasKey(哪个塔 + "二层左炮管") && PlayerPrefs.HasKey(哪个塔 + "激光弹"))
+        if (PlayerPrefs.GetString(哪个塔 + "二层左炮管") == "激光弹")
         {
             左边炮位_基座位置_2层.AddComponent<TurretAttack_JiGuangDan>();
             炮塔数据加载专用(二层左炮管Name, 二层左炮管攻速, 二层左炮管伤害, 二层左炮管技能, "激光弹", 激光弹攻速, 激光弹伤害, "暂无");
             button二层左炮管添加.gameObject.SetActive(false);
         }
 
-        if (PlayerPrefs.HasKey(哪个塔 + "二层中炮管") && PlayerPrefs.HasKey(哪个塔 + "激光弹"))
+        if (PlayerPrefs.GetString(哪个塔 + "二层中炮管") == "激光弹")
         {
             中间炮位_基座位置_2层.AddComponent<TurretAttack_JiGuangDan>();
             炮塔数据加载专用(二层中炮管Name, 二层中炮管攻速, 二层中炮管伤害, 二层中炮管技能, "激光弹", 激光弹攻速, 激光弹伤害, "暂无");
             button二层中炮管添加.gameObject.SetActive(false);
         }
 
-        if (PlayerPrefs.HasKey(哪个塔 + "二层右炮管") && PlayerPrefs.HasKey(哪个塔 + "激光弹"))
+        if (PlayerPrefs.GetString(哪个塔 + "二层右炮管") == "激光弹")
         {
             右边炮位_基座位置_2层.AddComponent<TurretAttack_JiGuangDan>();
             炮塔数据加载专用(二层右炮管Name, 二层右炮管攻速, 二层右炮管伤害, 二层右炮管技能, "激光弹", 激光弹攻速, 激光弹伤害, "暂无");
@@ -466,7 +464,7 @@ public class TurretUpdateBase : MonoBehaviour
 
         //3层
 
-        if (PlayerPrefs.HasKey(哪个塔 + "三层左炮管") && PlayerPrefs.HasKey(哪个塔 + "激光弹"))
+        if (PlayerPrefs.GetString(哪个塔 + "三层左炮管") == "激光弹")
         {
             左边炮位_基座位置_3层.AddComponent<TurretAttack_JiGuangDan>();
             炮塔数据加载专用(三层左炮管Name, 三层左炮管攻速, 三层左炮管伤害, 三层左炮管技能, "激光弹", 激光弹攻速, 激光弹伤害, "暂无");
@@ -474,7 +472,7 @@ public class TurretUpdateBase : MonoBehaviour
 
         }
 
-        if (PlayerPrefs.HasKey(哪个塔 + "三层中炮管") && PlayerPrefs.HasKey(哪个塔 + "激光弹"))
+        if (PlayerPrefs.GetString(哪个塔 + "三层中炮管") == "激光弹")
         {
             中间炮位_基座位置_3层.AddComponent<TurretAttack_JiGuangDan>();
             炮塔数据加载专用(三层中炮管Name, 三层中炮管攻速, 三层中炮管伤害, 三层中炮管技能, "激光弹", 激光弹攻速, 激光弹伤害, "暂无");
@@ -482,7 +480,7 @@ public class TurretUpdateBase : MonoBehaviour
 
         }
 
-        if (PlayerPrefs.HasKey(哪个塔 + "三层右炮管") && PlayerPrefs.HasKey(哪个塔 + "激光弹"))
+        if (PlayerPrefs.GetString(哪个塔 + "三层右炮管") == "激光弹")
         {
             右边炮位_基座位置_3层.AddComponent<TurretAttack_JiGuangDan>();
             炮塔数据加载专用(三层右炮管Name, 三层右炮管攻速, 三层右炮管伤害, 三层右炮管技能, "激光弹", 激光弹攻速, 激光弹伤害, "暂无");
@@ -490,14 +488,14 @@ public class TurretUpdateBase : MonoBehaviour
         }
 
         //流火炮
-        if (PlayerPrefs.HasKey(哪个塔 + "一层左炮管") && PlayerPrefs.HasKey(哪个塔 + "流火炮"))
+        if (PlayerPrefs.GetString(哪个塔 + "一层左炮管") == "流火炮")
         {
             左边炮位_基座位置_1层.AddComponent<TurretAttack_LiuHuoPao>();
             炮塔数据加载专用(一层左炮管Name, 一层左炮管攻速, 一层左炮管伤害, 一层左炮管技能, "流火炮", 流火炮攻速, 流火炮伤害, "暂无");
             button一层左炮管添加.gameObject.SetActive(false);
         }
 
-        if (PlayerPrefs.HasKey(哪个塔 + "一层中炮管") && PlayerPrefs.HasKey(哪个塔 + "流火炮"))
+        if (PlayerPrefs.GetString(哪个塔 + "一层中炮管") == "流火炮")
         {
             中间炮位_基座位置_1层.AddComponent<TurretAttack_LiuHuoPao>();
             炮塔数据加载专用(一层中炮管Name, 一层中炮管攻速, 一层中炮管伤害, 一层中炮管技能, "流火炮", 流火炮攻速, 流火炮伤害, "暂无");
@@ -505,7 +503,7 @@ public class TurretUpdateBase : MonoBehaviour
 
         }
 
-        if (PlayerPrefs.HasKey(哪个塔 + "一层右炮管") && PlayerPrefs.HasKey(哪个塔 + "流火炮"))
+        if (PlayerPrefs.GetString(哪个塔 + "一层右炮管") == "流火炮")
         {
             右边炮位_基座位置_1层.AddComponent<TurretAttack_LiuHuoPao>();
             炮塔数据加载专用(一层右炮管Name, 一层右炮管攻速, 一层右炮管伤害, 一层右炮管技能, "流火炮", 流火炮攻速, 流火炮伤害, "暂无");
@@ -515,21 +513,21 @@ public class TurretUpdateBase : MonoBehaviour
 
         //2层
 
-        if (PlayerPrefs.HasKey(哪个塔 + "二层左炮管") && PlayerPrefs.HasKey(哪个塔 + "流火炮"))
+        if (PlayerPrefs.GetString(哪个塔 + "二层左炮管") == "流火炮")
         {
             左边炮位_基座位置_2层.AddComponent<TurretAttack_LiuHuoPao>();
             炮塔数据加载专用(二层左炮管Name, 二层左炮管攻速, 二层左炮管伤害, 二层左炮管技能, "流火炮", 流火炮攻速, 流火炮伤害, "暂无");
             button二层左炮管添加.gameObject.SetActive(false);
         }
 
-        if (PlayerPrefs.HasKey(哪个塔 + "二层中炮管") && PlayerPrefs.HasKey(哪个塔 + "流火炮"))
+        if (PlayerPrefs.GetString(哪个塔 + "二层中炮管") == "流火炮")
         {
             中间炮位_基座位置_2层.AddComponent<TurretAttack_LiuHuoPao>();
             炮塔数据加载专用(二层中炮管Name, 二层中炮管攻速, 二层中炮管伤害, 二层中炮管技能, "流火炮", 流火炮攻速, 流火炮伤害, "暂无");
             button二层中炮管添加.gameObject.SetActive(false);
         }
 
-        if (PlayerPrefs.HasKey(哪个塔 + "二层右炮管") && PlayerPrefs.HasKey(哪个塔 + "流火炮"))
+        if (PlayerPrefs.GetString(哪个塔 + "二层右炮管") == "流火炮")
         {
             右边炮位_基座位置_2层.AddComponent<TurretAttack_LiuHuoPao>();
             炮塔数据加载专用(二层右炮管Name, 二层右炮管攻速, 二层右炮管伤害, 二层右炮管技能, "流火炮", 流火炮攻速, 流火炮伤害, "暂无");
@@ -538,7 +536,7 @@ public class TurretUpdateBase : MonoBehaviour
         }
 
         //3层
-        if (PlayerPrefs.HasKey(哪个塔 + "三层左炮管") && PlayerPrefs.HasKey(哪个塔 + "流火炮"))
+        if (PlayerPrefs.GetString(哪个塔 + "三层左炮管") == "流火炮")
         {
             左边炮位_基座位置_3层.AddComponent<TurretAttack_LiuHuoPao>();
             炮塔数据加载专用(三层左炮管Name, 三层左炮管攻速, 三层左炮管伤害, 三层左炮管技能, "流火炮", 流火炮攻速, 流火炮伤害, "暂无");
@@ -546,7 +544,7 @@ public class TurretUpdateBase : MonoBehaviour
 
         }
 
-        if (PlayerPrefs.HasKey(哪个塔 + "三层中炮管") && PlayerPrefs.HasKey(哪个塔 + "流火炮"))
+        if (PlayerPrefs.GetString(哪个塔 + "三层中炮管") == "流火炮")
         {
             中间炮位_基座位置_3层.AddComponent<TurretAttack_LiuHuoPao>();
             炮塔数据加载专用(三层中炮管Name, 三层中炮管攻速, 三层中炮管伤害, 三层中炮管技能, "流火炮", 流火炮攻速, 流火炮伤害, "暂无");
@@ -554,7 +552,7 @@ public class TurretUpdateBase : MonoBehaviour
 
         }
 
-        if (PlayerPrefs.HasKey(哪个塔 + "三层右炮管") && PlayerPrefs.HasKey(哪个塔 + "流火炮"))
+        if (PlayerPrefs.GetString(哪个塔 + "三层右炮管") == "流火炮")
         {
             右边炮位_基座位置_3层.AddComponent<TurretAttack_LiuHuoPao>();
             炮塔数据加载专用(三层右炮管Name, 三层右炮管攻速, 三层右炮管伤害, 三层右炮管技能, "流火炮", 流火炮攻速, 流火炮伤害, "暂无");
@@ -563,14 +561,14 @@ public class TurretUpdateBase : MonoBehaviour
 
         //幽灵炮
 
-        if (PlayerPrefs.HasKey(哪个塔 + "一层左炮管") && PlayerPrefs.HasKey(哪个塔 + "幽灵炮"))
+        if (PlayerPrefs.GetString(哪个塔 + "一层左炮管") == "幽灵炮")
         {
             左边炮位_基座位置_1层.AddComponent<TurretAttack_YouLingPao>();
             炮塔数据加载专用(一层左炮管Name, 一层左炮管攻速, 一层左炮管伤害, 一层左炮管技能, "幽灵炮", 幽灵炮攻速, 幽灵炮伤害, "暂无");
             button一层左炮管添加.gameObject.SetActive(false);
         }
 
-        if (PlayerPrefs.HasKey(哪个塔 + "一层中炮管") && PlayerPrefs.HasKey(哪个塔 + "幽灵炮"))
+        if (PlayerPrefs.GetString(哪个塔 + "一层中炮管") == "幽灵炮")
         {
             中间炮位_基座位置_1层.AddComponent<TurretAttack_YouLingPao>();
             炮塔数据加载专用(一层中炮管Name, 一层中炮管攻速, 一层中炮管伤害, 一层中炮管技能, "幽灵炮", 幽灵炮攻速, 幽灵炮伤害, "暂无");
@@ -578,7 +576,7 @@ public class TurretUpdateBase : MonoBehaviour
 
         }
 
-        if (PlayerPrefs.HasKey(哪个塔 + "一层右炮管") && PlayerPrefs.HasKey(哪个塔 + "幽灵炮"))
+        if (PlayerPrefs.GetString(哪个塔 + "一层右炮管") == "幽灵炮")
         {
             右边炮位_基座位置_1层.AddComponent<TurretAttack_YouLingPao>();
             炮塔数据加载专用(一层右炮管Name, 一层右炮管攻速, 一层右炮管伤害, 一层右炮管技能, "幽灵炮", 幽灵炮攻速, 幽灵炮伤害, "暂无");
@@ -588,21 +586,21 @@ public class TurretUpdateBase : MonoBehaviour
 
         //2层
 
-        if (PlayerPrefs.HasKey(哪个塔 + "二层左炮管") && PlayerPrefs.HasKey(哪个塔 + "幽灵炮"))
+        if (PlayerPrefs.GetString(哪个塔 + "二层左炮管") == "幽灵炮")
         {
             左边炮位_基座位置_2层.AddComponent<TurretAttack_YouLingPao>();
             炮塔数据加载专用(二层左炮管Name, 二层左炮管攻速, 二层左炮管伤害, 二层左炮管技能, "幽灵炮", 幽灵炮攻速, 幽灵炮伤害, "暂无");
             button二层左炮管添加.gameObject.SetActive(false);
         }
 
-        if (PlayerPrefs.HasKey(哪个塔 + "二层中炮管") && PlayerPrefs.HasKey(哪个塔 + "幽灵炮"))
+        if (PlayerPrefs.GetString(哪个塔 + "二层中炮管") == "幽灵炮")
         {
             中间炮位_基座位置_2层.AddComponent<TurretAttack_YouLingPao>();
             炮塔数据加载专用(二层中炮管Name, 二层中炮管攻速, 二层中炮管伤害, 二层中炮管技能, "幽灵炮", 幽灵炮攻速, 幽灵炮伤害, "暂无");
             button二层中炮管添加.gameObject.SetActive(false);
         }
 
-        if (PlayerPrefs.HasKey(哪个塔 + "二层右炮管") && PlayerPrefs.HasKey(哪个塔 + "幽灵炮"))
+        if (PlayerPrefs.GetString(哪个塔 + "二层右炮管") == "幽灵炮")
         {
             右边炮位_基座位置_2层.AddComponent<TurretAttack_YouLingPao>();
             炮塔数据加载专用(二层右炮管Name, 二层右炮管攻速, 二层右炮管伤害, 二层右炮管技能, "幽灵炮", 幽灵炮攻速, 幽灵炮伤害, "暂无");
@@ -611,7 +609,7 @@ public class TurretUpdateBase : MonoBehaviour
         }
 
         //3层
-        if (PlayerPrefs.HasKey(哪个塔 + "三层左炮管") && PlayerPrefs.HasKey(哪个塔 + "幽灵炮"))
+        if (PlayerPrefs.GetString(哪个塔 + "三层左炮管") == "幽灵炮")
         {
             左边炮位_基座位置_3层.AddComponent<TurretAttack_YouLingPao>();
             炮塔数据加载专用(三层左炮管Name, 三层左炮管攻速, 三层左炮管伤害, 三层左炮管技能, "幽灵炮", 幽灵炮攻速, 幽灵炮伤害, "暂无");
@@ -619,7 +617,7 @@ public class TurretUpdateBase : MonoBehaviour
 
         }
 
-        if (PlayerPrefs.HasKey(哪个塔 + "三层中炮管") && PlayerPrefs.HasKey(哪个塔 + "幽灵炮"))
+        if (PlayerPrefs.GetString(哪个塔 + "三层中炮管") == "幽灵炮")
         {
             中间炮位_基座位置_3层.AddComponent<TurretAttack_YouLingPao>();
             炮塔数据加载专用(三层中炮管Name, 三层中炮管攻速, 三层中炮管伤害, 三层中炮管技能, "幽灵炮", 幽灵炮攻速, 幽灵炮伤害, "暂无");
@@ -627,7 +625,7 @@ public class TurretUpdateBase : MonoBehaviour
 
         }
 
-        if (PlayerPrefs.HasKey(哪个塔 + "三层右炮管") && PlayerPrefs.HasKey(哪个塔 + "幽灵炮"))
+        if (PlayerPrefs.GetString(哪个塔 + "三层右炮管") == "幽灵炮")
         {
             右边炮位_基座位置_3层.AddComponent<TurretAttack_YouLingPao>();
             炮塔数据加载专用(三层右炮管Name, 三层右炮管攻速, 三层右炮管伤害, 三层右炮管技能, "幽灵炮", 幽灵炮攻速, 幽灵炮伤害, "暂无");
@@ -636,7 +634,7 @@ public class TurretUpdateBase : MonoBehaviour
 
         // 赤炎激光炮
 
-        if (PlayerPrefs.HasKey(哪个塔 + "一层左炮管") && PlayerPrefs.HasKey(哪个塔 + "赤炎激光炮"))
+        if (PlayerPrefs.GetString(哪个塔 + "一层左炮管") == "赤炎激光炮")
         {
             左边炮位_基座位置_1层.AddComponent<TurretAttack_ChiYan>();
             // Beam types pass "一直" directly as the rate text, matching the value in the 赤炎激光炮攻速
@@ -645,7 +643,7 @@ public class TurretUpdateBase : MonoBehaviour
             button一层左炮管添加.gameObject.SetActive(false);
         }
 
-        if (PlayerPrefs.HasKey(哪个塔 + "一层中炮管") && PlayerPrefs.HasKey(哪个塔 + "赤炎激光炮"))
+        if (PlayerPrefs.GetString(哪个塔 + "一层中炮管") == "赤炎激光炮")
         {
             中间炮位_基座位置_1层.AddComponent<TurretAttack_ChiYan>();
             炮塔数据加载专用(一层中炮管Name, 一层中炮管攻速, 一层中炮管伤害, 一层中炮管技能, "赤炎激光炮", "一直", 赤炎激光炮伤害, "暂无");
@@ -653,7 +651,7 @@ public class TurretUpdateBase : MonoBehaviour
 
         }
 
-        if (PlayerPrefs.HasKey(哪个塔 + "一层右炮管") && PlayerPrefs.HasKey(哪个塔 + "赤炎激光炮"))
+        if (PlayerPrefs.GetString(哪个塔 + "一层右炮管") == "赤炎激光炮")
         {
             右边炮位_基座位置_1层.AddComponent<TurretAttack_ChiYan>();
             炮塔数据加载专用(一层右炮管Name, 一层右炮管攻速, 一层右炮管伤害, 一层右炮管技能, "赤炎激光炮", "一直", 赤炎激光炮伤害, "暂无");
@@ -663,21 +661,21 @@ public class TurretUpdateBase : MonoBehaviour
 
         //2层
 
-        if (PlayerPrefs.HasKey(哪个塔 + "二层左炮管") && PlayerPrefs.HasKey(哪个塔 + "赤炎激光炮"))
+        if (PlayerPrefs.GetString(哪个塔 + "二层左炮管") == "赤炎激光炮")
         {
             左边炮位_基座位置_2层.AddComponent<TurretAttack_ChiYan>();
             炮塔数据加载专用(二层左炮管Name, 二层左炮管攻速, 二层左炮管伤害, 二层左炮管技能, "赤炎激光炮", "一直", 赤炎激光炮伤害, "暂无");
             button二层左炮管添加.gameObject.SetActive(false);
         }
 
-        if (PlayerPrefs.HasKey(哪个塔 + "二层中炮管") && PlayerPrefs.HasKey(哪个塔 + "赤炎激光炮"))
+        if (PlayerPrefs.GetString(哪个塔 + "二层中炮管") == "赤炎激光炮")
         {
             中间炮位_基座位置_2层.AddComponent<TurretAttack_ChiYan>();
             炮塔数据加载专用(二层中炮管Name, 二层中炮管攻速, 二层中炮管伤害, 二层中炮管技能, "赤炎激光炮", "一直", 赤炎激光炮伤害, "暂无");
             button二层中炮管添加.gameObject.SetActive(false);
         }
 
-        if (PlayerPrefs.HasKey(哪个塔 + "二层右炮管") && PlayerPrefs.HasKey(哪个塔 + "赤炎激光炮"))
+        if (PlayerPrefs.GetString(哪个塔 + "二层右炮管") == "赤炎激光炮")
         {
             右边炮位_基座位置_2层.AddComponent<TurretAttack_ChiYan>();
             炮塔数据加载专用(二层右炮管Name, 二层右炮管攻速, 二层右炮管伤害, 二层右炮管技能, "赤炎激光炮", "一直", 赤炎激光炮伤害, "暂无");
@@ -686,7 +684,7 @@ public class TurretUpdateBase : MonoBehaviour
         }
 
         //3层
-        if (PlayerPrefs.HasKey(哪个塔 + "三层左炮管") && PlayerPrefs.HasKey(哪个塔 + "赤炎激光炮"))
+        if (PlayerPrefs.GetString(哪个塔 + "三层左炮管") == "赤炎激光炮")
         {
             左边炮位_基座位置_3层.AddComponent<TurretAttack_ChiYan>();
             炮塔数据加载专用(三层左炮管Name, 三层左炮管攻速, 三层左炮管伤害, 三层左炮管技能, "赤炎激光炮", "一直", 赤炎激光炮伤害, "暂无");
@@ -694,7 +692,7 @@ public class TurretUpdateBase : MonoBehaviour
 
         }
 
-        if (PlayerPrefs.HasKey(哪个塔 + "三层中炮管") && PlayerPrefs.HasKey(哪个塔 + "赤炎激光炮"))
+        if (PlayerPrefs.GetString(哪个塔 + "三层中炮管") == "赤炎激光炮")
         {
             中间炮位_基座位置_3层.AddComponent<TurretAttack_ChiYan>();
             炮塔数据加载专用(三层中炮管Name, 三层中炮管攻速, 三层中炮管伤害, 三层中炮管技能, "赤炎激光炮", "一直", 赤炎激光炮伤害, "暂无");
@@ -702,7 +700,7 @@ public class TurretUpdateBase : MonoBehaviour
 
         }
 
-        if (PlayerPrefs.HasKey(哪个塔 + "三层右炮管") && PlayerPrefs.HasKey(哪个塔 + "赤炎激光炮"))
+        if (PlayerPrefs.GetString(哪个塔 + "三层右炮管") == "赤炎激光炮")
         {
             右边炮位_基座位置_3层.AddComponent<TurretAttack_ChiYan>();
             炮塔数据加载专用(三层右炮管Name, 三层右炮管攻速, 三层右炮管伤害, 三层右炮管技能, "赤炎激光炮", "一直", 赤炎激光炮伤害, "暂无");
@@ -711,14 +709,14 @@ public class TurretUpdateBase : MonoBehaviour
 
         // 雷电激光炮
 
-        if (PlayerPrefs.HasKey(哪个塔 + "一层左炮管") && PlayerPrefs.HasKey(哪个塔 + "雷电激光炮"))
+        if (PlayerPrefs.GetString(哪个塔 + "一层左炮管") == "雷电激光炮")
         {
             左边炮位_基座位置_1层.AddComponent<TurretAttack_LeiDian>();
             炮塔数据加载专用(一层左炮管Name, 一层左炮管攻速, 一层左炮管伤害, 一层左炮管技能, "雷电激光炮", "一直", 雷电激光炮伤害, "暂无");
             button一层左炮管添加.gameObject.SetActive(false);
         }
 
-        if (PlayerPrefs.HasKey(哪个塔 + "一层中炮管") && PlayerPrefs.HasKey(哪个塔 + "雷电激光炮"))
+        if (PlayerPrefs.GetString(哪个塔 + "一层中炮管") == "雷电激光炮")
         {
             中间炮位_基座位置_1层.AddComponent<TurretAttack_LeiDian>();
             炮塔数据加载专用(一层中炮管Name, 一层中炮管攻速, 一层中炮管伤害, 一层中炮管技能, "雷电激光炮", "一直", 雷电激光炮伤害, "暂无");
@@ -726,7 +724,7 @@ public class TurretUpdateBase : MonoBehaviour
 
         }
 
-        if (PlayerPrefs.HasKey(哪个塔 + "一层右炮管") && PlayerPrefs.HasKey(哪个塔 + "雷电激光炮"))
+        if (PlayerPrefs.GetString(哪个塔 + "一层右炮管") == "雷电激光炮")
         {
             右边炮位_基座位置_1层.AddComponent<TurretAttack_LeiDian>();
             炮塔数据加载专用(一层右炮管Name, 一层右炮管攻速, 一层右炮管伤害, 一层右炮管技能, "雷电激光炮", "一直", 雷电激光炮伤害, "暂无");
@@ -736,21 +734,21 @@ public class TurretUpdateBase : MonoBehaviour
 
         //2层
 
-        if (PlayerPrefs.HasKey(哪个塔 + "二层左炮管") && PlayerPrefs.HasKey(哪个塔 + "雷电激光炮"))
+        if (PlayerPrefs.GetString(哪个塔 + "二层左炮管") == "雷电激光炮")
         {
             左边炮位_基座位置_2层.AddComponent<TurretAttack_LeiDian>();
             炮塔数据加载专用(二层左炮管Name, 二层左炮管攻速, 二层左炮管伤害, 二层左炮管技能, "雷电激光炮", "一直", 雷电激光炮伤害, "暂无");
             button二层左炮管添加.gameObject.SetActive(false);
         }
 
-        if (PlayerPrefs.HasKey(哪个塔 + "二层中炮管") && PlayerPrefs.HasKey(哪个塔 + "雷电激光炮"))
+        if (PlayerPrefs.GetString(哪个塔 + "二层中炮管") == "雷电激光炮")
         {
             中间炮位_基座位置_2层.AddComponent<TurretAttack_LeiDian>();
             炮塔数据加载专用(二层中炮管Name, 二层中炮管攻速, 二层中炮管伤害, 二层中炮管技能, "雷电激光炮", "一直", 雷电激光炮伤害, "暂无");
             button二层中炮管添加.gameObject.SetActive(false);
         }
 
-        if (PlayerPrefs.HasKey(哪个塔 + "二层右炮管") && PlayerPrefs.HasKey(哪个塔 + "雷电激光炮"))
+        if (PlayerPrefs.GetString(哪个塔 + "二层右炮管") == "雷电激光炮")
         {
             右边炮位_基座位置_2层.AddComponent<TurretAttack_LeiDian>();
             炮塔数据加载专用(二层右炮管Name, 二层右炮管攻速, 二层右炮管伤害, 二层右炮管技能, "雷电激光炮", "一直", 雷电激光炮伤害, "暂无");
@@ -759,7 +757,7 @@ public class TurretUpdateBase : MonoBehaviour
         }
 
         //3层
-        if (PlayerPrefs.HasKey(哪个塔 + "三层左炮管") && PlayerPrefs.HasKey(哪个塔 + "雷电激光炮"))
+        if (PlayerPrefs.GetString(哪个塔 + "三层左炮管") == "雷电激光炮")
         {
             左边炮位_基座位置_3层.AddComponent<TurretAttack_LeiDian>();
             炮塔数据加载专用(三层左炮管Name, 三层左炮管攻速, 三层左炮管伤害, 三层左炮管技能, "雷电激光炮", "一直", 雷电激光炮伤害, "暂无");
@@ -767,7 +765,7 @@ public class TurretUpdateBase : MonoBehaviour
 
         }
 
-        if (PlayerPrefs.HasKey(哪个塔 + "三层中炮管") && PlayerPrefs.HasKey(哪个塔 + "雷电激光炮"))
+        if (PlayerPrefs.GetString(哪个塔 + "三层中炮管") == "雷电激光炮")
         {
             中间炮位_基座位置_3层.AddComponent<TurretAttack_LeiDian>();
             炮塔数据加载专用(三层中炮管Name, 三层中炮管攻速, 三层中炮管伤害, 三层中炮管技能, "雷电激光炮", "一直", 雷电激光炮伤害, "暂无");
@@ -775,7 +773,7 @@ public class TurretUpdateBase : MonoBehaviour
 
         }
 
-        if (PlayerPrefs.HasKey(哪个塔 + "三层右炮管") && PlayerPrefs.HasKey(哪个塔 + "雷电激光炮"))
+        if (PlayerPrefs.GetString(哪个塔 + "三层右炮管") == "雷电激光炮")
         {
             右边炮位_基座位置_3层.AddComponent<TurretAttack_LeiDian>();
             炮塔数据加载专用(三层右炮管Name, 三层右炮管攻速, 三层右炮管伤害, 三层右炮管技能, "雷电激光炮", "一直", 雷电激光炮伤害, "暂无");
@@ -803,16 +801,14 @@ public class TurretUpdateBase : MonoBehaviour
     public void SetData(string name)
     {
         当前子弹类型 = name;
-        // Stores two keys: the slot under its own name, and the ammo type under its own name. For
-        // example, with 哪个塔 "A" and the middle slot of tier one given 聚合炮, the keys are "A一层中炮管"
-        // and "A聚合炮". The stored values are never read back, only checked for presence.
-        PlayerPrefs.SetString(哪个塔 + 当前炮管位置, 当前炮管位置);
-        PlayerPrefs.SetString(哪个塔 + 当前子弹类型, 当前子弹类型);
+        // Stores the ammo type as the value of the slot's key. For example, with 哪个塔 "A" and the
+        // middle slot of tier one given 聚合炮, the key "A一层中炮管" holds "聚合炮".
+        PlayerPrefs.SetString(哪个塔 + 当前炮管位置, 当前子弹类型);
         // Saving here writes the choice to disk before the component is added, so a crash later in
         // this call still keeps the choice.
         PlayerPrefs.Save();
 
-        // A name that matches none of the seven types still writes the two keys above, but adds no
+        // A name that matches none of the seven types still writes the key above, but adds no
         // component and changes no labels.
         if (name == "机关枪")
         {
