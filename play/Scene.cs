@@ -149,13 +149,30 @@ public static class Scene
             }
         }
 
+        // Each turret's own script declares its bulletChange field.
         TurretUpdateBase update;
         switch (n)
         {
-            case 1: update = turret.AddComponent<TurretUpdateOne>(); ((TurretUpdateOne)update).bulletChange = bulletChange; break;
-            case 2: update = turret.AddComponent<TurretUpdateTwo>(); ((TurretUpdateTwo)update).bulletChange = bulletChange; break;
-            case 3: update = turret.AddComponent<TurretUpdateThree>(); ((TurretUpdateThree)update).bulletChange = bulletChange; break;
-            default: update = turret.AddComponent<TurretUpdateFour>(); ((TurretUpdateFour)update).bulletChange = bulletChange; break;
+            case 1:
+                var one = turret.AddComponent<TurretUpdateOne>();
+                one.bulletChange = bulletChange;
+                update = one;
+                break;
+            case 2:
+                var two = turret.AddComponent<TurretUpdateTwo>();
+                two.bulletChange = bulletChange;
+                update = two;
+                break;
+            case 3:
+                var three = turret.AddComponent<TurretUpdateThree>();
+                three.bulletChange = bulletChange;
+                update = three;
+                break;
+            default:
+                var four = turret.AddComponent<TurretUpdateFour>();
+                four.bulletChange = bulletChange;
+                update = four;
+                break;
         }
         update.升级解锁Panel_Turret = panel;
         update.子弹选择Panel = picker;

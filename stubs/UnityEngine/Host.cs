@@ -41,7 +41,6 @@ namespace UnityEngine
         public static void Reset()
         {
             foreach (var root in roots.ToArray()) DestroyNow(root);
-            roots.Clear();
             assets.Clear();
             destroys.Clear();
             routines.Clear();
@@ -55,11 +54,13 @@ namespace UnityEngine
         }
 
         internal static IEnumerable<GameObject> Roots() => roots.ToArray();
+
         internal static void AddRoot(GameObject go)
         {
             go.inScene = true;
             roots.Add(go);
         }
+
         internal static void RemoveRoot(GameObject go)
         {
             go.inScene = false;

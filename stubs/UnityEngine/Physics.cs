@@ -25,7 +25,7 @@ namespace UnityEngine
         static HashSet<(SphereCollider, SphereCollider)> touching = new HashSet<(SphereCollider, SphereCollider)>();
 
         static List<SphereCollider> Colliders() =>
-            Host.Roots().SelectMany(r => r.transform.GetComponentsInChildren<SphereCollider>()).Where(c => !c.destroyed).ToList();
+            Host.Roots().SelectMany(r => r.transform.GetComponentsInChildren<SphereCollider>()).ToList();
 
         /// <summary>The nearest collider on the ray within maxDistance whose layer bit is in layerMask.</summary>
         public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask)

@@ -14,6 +14,7 @@ namespace UnityEngine.Events
         readonly List<UnityAction> listeners = new List<UnityAction>();
 
         public void AddListener(UnityAction call) => listeners.Add(call);
+
         public void Invoke()
         {
             foreach (var listener in listeners.ToArray()) listener();
@@ -25,6 +26,7 @@ namespace UnityEngine.Events
         readonly List<UnityAction<T0>> listeners = new List<UnityAction<T0>>();
 
         public void AddListener(UnityAction<T0> call) => listeners.Add(call);
+
         public void Invoke(T0 arg0)
         {
             foreach (var listener in listeners.ToArray()) listener(arg0);
