@@ -53,7 +53,8 @@ namespace UnityEngine
             Application.quitting = false;
         }
 
-        internal static IEnumerable<GameObject> Roots() => roots.ToArray();
+        /// <summary>Every component of type T on the scene's active objects, in hierarchy order.</summary>
+        internal static T[] InScene<T>() => roots.ToArray().SelectMany(r => r.transform.GetComponentsInChildren<T>()).ToArray();
 
         internal static void AddRoot(GameObject go)
         {
@@ -74,7 +75,7 @@ namespace UnityEngine
             Time.Step();
             Input.BeginFrame();
             Physics.Step();
-            var behaviours = roots.ToArray().SelectMany(r => r.transform.GetComponentsInChildren<MonoBehaviour>()).ToArray();
+            var behaviours = InScene<MonoBehaviour>();
             foreach (var b in behaviours.Where(b => !b.started && b.gameObject.Live && !b.destroyed))
             {
                 b.started = true;

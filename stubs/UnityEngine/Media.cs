@@ -10,7 +10,7 @@ namespace UnityEngine
     {
         /// <summary>The active Camera tagged MainCamera.</summary>
         public static Camera main =>
-            Host.Roots().SelectMany(r => r.transform.GetComponentsInChildren<Camera>()).FirstOrDefault(c => c.tag == "MainCamera");
+            Host.InScene<Camera>().FirstOrDefault(c => c.tag == "MainCamera");
 
         public Ray ScreenPointToRay(Vector3 pos)
         {

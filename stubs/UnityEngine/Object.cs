@@ -53,7 +53,6 @@ namespace UnityEngine
             if (addToScene) Host.AddRoot(this);
         }
 
-        public GameObject gameObject => this;
         public bool activeSelf => active;
         public bool activeInHierarchy => active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
         internal bool Live => !destroyed && activeInHierarchy && transform.Root.gameObject.inScene;
@@ -73,11 +72,11 @@ namespace UnityEngine
             return c;
         }
 
-        public T GetComponent<T>() => components.OfType<T>().FirstOrDefault(c => !((Component)(object)c).destroyed);
+        public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
 
         /// <summary>The first active object with that name in the scene.</summary>
         public static GameObject Find(string name) =>
-            Host.Roots().SelectMany(r => r.transform.GetComponentsInChildren<Transform>()).Select(t => t.gameObject).FirstOrDefault(g => g.name == name);
+            Host.InScene<Transform>().Select(t => t.gameObject).FirstOrDefault(g => g.name == name);
     }
 
     public class Component : Object

@@ -24,15 +24,12 @@ namespace UnityEngine
     {
         static HashSet<(SphereCollider, SphereCollider)> touching = new HashSet<(SphereCollider, SphereCollider)>();
 
-        static List<SphereCollider> Colliders() =>
-            Host.Roots().SelectMany(r => r.transform.GetComponentsInChildren<SphereCollider>()).ToList();
-
         /// <summary>The nearest collider on the ray within maxDistance whose layer bit is in layerMask.</summary>
         public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask)
         {
             hitInfo = default;
             N.Vector3 direction = N.Vector3.Normalize(ray.direction);
-            foreach (var c in Colliders().Where(c => (layerMask & (1 << c.gameObject.layer)) != 0))
+            foreach (var c in Host.InScene<SphereCollider>().Where(c => (layerMask & (1 << c.gameObject.layer)) != 0))
             {
                 N.Vector3 toCentre = c.transform.position - ray.origin;
                 float along = N.Vector3.Dot(toCentre, direction);
@@ -51,14 +48,15 @@ namespace UnityEngine
         /// </summary>
         internal static void Step()
         {
-            var colliders = Colliders();
+            var colliders = Host.InScene<SphereCollider>();
+            var hasBody = colliders.Select(c => c.GetComponent<Rigidbody>() != null).ToArray();
             var now = new HashSet<(SphereCollider, SphereCollider)>();
-            for (int i = 0; i < colliders.Count; i++)
-                for (int j = i + 1; j < colliders.Count; j++)
+            for (int i = 0; i < colliders.Length; i++)
+                for (int j = i + 1; j < colliders.Length; j++)
                 {
                     SphereCollider a = colliders[i], b = colliders[j];
                     if (!a.isTrigger && !b.isTrigger) continue;
-                    if (a.GetComponent<Rigidbody>() == null && b.GetComponent<Rigidbody>() == null) continue;
+                    if (!hasBody[i] && !hasBody[j]) continue;
                     float reach = a.radius + b.radius;
                     if (N.Vector3.DistanceSquared(a.transform.position, b.transform.position) > reach * reach) continue;
                     now.Add((a, b));
