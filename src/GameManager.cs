@@ -70,6 +70,9 @@ public class GameManager : MonoBehaviour
         if (Input.GetKeyDown(KeyCode.A))
         {
             PlayerPrefs.DeleteAll();	//删除所有数据
+            // With no saved keys, InitData puts currency and level back to a first run's values,
+            // so the save below writes those and not the deleted ones.
+            InitData();
             Debug.Log("数据删除成功");
         }
 
@@ -207,7 +210,7 @@ public class GameManager : MonoBehaviour
     private void 敌人死亡后的逻辑()
     {
         //如果一关里的敌人还在
-        for (int i = 0; i < list当前敌人.Count; i++)
+        for (int i = list当前敌人.Count - 1; i >= 0; i--)
         {
             //当丧尸物体变成空 的时候去掉他
             if (list当前敌人[i] == null)

@@ -14,7 +14,7 @@ public class TurretLook : MonoBehaviour
     void Update()
     {
         //移除位置，防止报错
-        for (int i = 0; i < list范围内敌人.Count; i++)
+        for (int i = list范围内敌人.Count - 1; i >= 0; i--)
         {
             if (list范围内敌人[i] == null)
             {
