@@ -11,13 +11,13 @@ public class CombatTests
     public void EachTierTargetsAnEnemyInRangeKeepsItUntilGoneAndTurnsToIt()
     {
         Play.Start("press Canvas/开始Button\nwait 1");
-        var look = Play.At("Turret1/基座位置_2层").GetComponent<TurretLook>();
+        var look = Host.Find("Turret1/基座位置_2层").GetComponent<TurretLook>();
         var hitPoints = Play.Enemies().Select(e => e.transform.Find("HitPoint")).ToArray();
         var target = look.currentTarget;
         Assert.Equal(hitPoints.OrderBy(h => h.position.x), look.list范围内敌人.OrderBy(h => h.position.x));
         Assert.Contains(target, hitPoints);
 
-        var muzzle = Play.At("Turret1/基座位置_2层/中间炮位/炮管/Muzzle").transform;
+        var muzzle = Host.Find("Turret1/基座位置_2层/中间炮位/炮管/Muzzle").transform;
         Assert.True(Vector3.Distance(muzzle.position, target.position) < Vector3.Distance(look.transform.position, target.position) - 0.45f);
 
         Play.Run("wait 0.5");
@@ -34,7 +34,7 @@ public class CombatTests
         Play.Start();
         Play.Arm("Turret1", "一层左炮管", "机关枪");
         Play.Run("press Canvas/开始Button");
-        var muzzle = Play.At(一层 + "/左边炮位/炮管/Muzzle").transform;
+        var muzzle = Host.Find(一层 + "/左边炮位/炮管/Muzzle").transform;
         var flash = muzzle.Find("机关枪Muzzle");
         var bullet = muzzle.Find("机关枪Bullet").GetComponent<BulletBase>();
         var enemy = bullet.currentTarget.parent;
@@ -61,7 +61,7 @@ public class CombatTests
         Play.Start();
         Play.Arm("Turret1", "一层左炮管", "聚合炮");
         Play.Run("press Canvas/开始Button");
-        var bullet = Play.At(一层 + "/左边炮位/炮管/Muzzle/聚合炮Bullet").GetComponent<BulletBase>();
+        var bullet = Host.Find(一层 + "/左边炮位/炮管/Muzzle/聚合炮Bullet").GetComponent<BulletBase>();
 
         UnityEngine.Object.Destroy(bullet.currentTarget.parent.gameObject);
         Host.Frame();
@@ -94,8 +94,8 @@ public class CombatTests
         Play.Arm("Turret1", "一层左炮管", "赤炎激光炮");
         Play.Run("press Canvas/开始Button");
         Host.Frame();
-        var muzzle = Play.At(一层 + "/左边炮位/炮管/Muzzle").transform;
-        var target = Play.At(一层).GetComponent<TurretLook>().currentTarget;
+        var muzzle = Host.Find(一层 + "/左边炮位/炮管/Muzzle").transform;
+        var target = Host.Find(一层).GetComponent<TurretLook>().currentTarget;
         var enemy = target.parent.GetComponent<EnemyBase>();
         Assert.Equal(18f, enemy.helath);
         Assert.Contains($"赤炎激光炮Bullet (0, 0, 0) line {muzzle.position} to {target.position}", Play.Run("show 赤炎激光炮Bullet"));

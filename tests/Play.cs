@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -37,13 +36,6 @@ static class Play
             Console.SetOut(console);
         }
         return printed.ToString();
-    }
-
-    /// <summary>An object by hierarchy path from an active root, inactive children too.</summary>
-    public static GameObject At(string path)
-    {
-        var names = path.Split('/');
-        return names.Skip(1).Aggregate(GameObject.Find(names[0]).transform, (t, name) => t.Find(name)).gameObject;
     }
 
     public static EnemyBase[] Enemies() => GameObject.Find("GameManager").transform.GetComponentsInChildren<EnemyBase>();

@@ -13,7 +13,7 @@ public class UpgradeTests
     public void ClickingATurretOpensItsPanelAndPausesUntilBack()
     {
         Play.Start("press Canvas/开始Button\nclick -3 3");
-        Assert.True(Play.At(面板).activeSelf);
+        Assert.True(Host.Find(面板).activeSelf);
         Assert.Equal(0, Time.timeScale);
         var positions = Play.Enemies().Select(e => e.transform.position).ToArray();
 
@@ -21,7 +21,7 @@ public class UpgradeTests
         Assert.Equal(positions, Play.Enemies().Select(e => e.transform.position));
 
         Play.Run("press " + 面板 + "/返回Button");
-        Assert.False(Play.At(面板).activeSelf);
+        Assert.False(Host.Find(面板).activeSelf);
         Assert.Equal(1, Time.timeScale);
     }
 
@@ -30,7 +30,7 @@ public class UpgradeTests
     {
         Play.Start("click 0 0\nclick -3 0");
 
-        Assert.All(Enumerable.Range(1, 4), n => Assert.False(Play.At("Canvas/升级解锁Panel_Turret" + n).activeSelf));
+        Assert.All(Enumerable.Range(1, 4), n => Assert.False(Host.Find("Canvas/升级解锁Panel_Turret" + n).activeSelf));
         Assert.Equal(1, Time.timeScale);
     }
 
@@ -38,7 +38,7 @@ public class UpgradeTests
     public void AddButtonOpensThePickerWhereAToggleNamesTheAmmoAndCoinsShowOnlyFromTwoHundred()
     {
         var shown = Play.Start($"click -3 3\npress {一层左}/添加Button\npress {选择}/聚合炮Toggle\nshow {选择}");
-        Assert.Equal("Turret1", Play.At(选择).GetComponent<BulletChange>().当前炮塔);
+        Assert.Equal("Turret1", Host.Find(选择).GetComponent<BulletChange>().当前炮塔);
         Assert.Contains("NameText (0, 0, 0) \"聚合炮\"", shown);
         Assert.Contains("金币Button", shown);
 
@@ -52,10 +52,10 @@ public class UpgradeTests
         var shown = Play.Start($"click -3 3\npress {一层左}/添加Button\npress {选择}/机关枪Toggle\npress {选择}/金币Button\nshow {一层左}");
 
         Assert.Equal(0, GameManager.Instance.当前元宝数量);
-        Assert.NotNull(Play.At("Turret1/基座位置_1层/左边炮位").GetComponent<TurretAttack_JiGuanQiang>());
+        Assert.NotNull(Host.Find("Turret1/基座位置_1层/左边炮位").GetComponent<TurretAttack_JiGuanQiang>());
         Assert.Equal(new[] { "\"机关枪\"", "\"0.05/秒\"", "\"1.5/每发子弹\"", "\"暂无\"" }, shown.Split('\n').Where(l => l.Contains('"')).Select(l => l[l.IndexOf('"')..]));
         Assert.DoesNotContain("添加Button", shown);
-        Assert.False(Play.At(选择).activeSelf);
+        Assert.False(Host.Find(选择).activeSelf);
         Assert.Equal("机关枪", PlayerPrefs.GetString("一号塔一层左炮管"));
     }
 
@@ -66,8 +66,8 @@ public class UpgradeTests
 
         Assert.Contains("[ad]", shown);
         Assert.Equal(200, GameManager.Instance.当前元宝数量);
-        Assert.NotNull(Play.At("Turret4/基座位置_3层/右边炮位").GetComponent<TurretAttack_LeiDian>());
-        Assert.False(Play.At(选择).activeSelf);
+        Assert.NotNull(Host.Find("Turret4/基座位置_3层/右边炮位").GetComponent<TurretAttack_LeiDian>());
+        Assert.False(Host.Find(选择).activeSelf);
     }
 
     [Fact]
@@ -79,8 +79,8 @@ public class UpgradeTests
 
         var shown = Play.Start($"click -3 3\nshow {面板}/基座一层Panel", fresh: false);
 
-        var left = Play.At("Turret1/基座位置_1层/左边炮位");
-        var middle = Play.At("Turret1/基座位置_1层/中间炮位");
+        var left = Host.Find("Turret1/基座位置_1层/左边炮位");
+        var middle = Host.Find("Turret1/基座位置_1层/中间炮位");
         Assert.Equal((true, false), (left.GetComponent<TurretAttack_JiGuanQiang>() != null, left.GetComponent<TurretAttack_JuHePao>() != null));
         Assert.Equal((false, true), (middle.GetComponent<TurretAttack_JiGuanQiang>() != null, middle.GetComponent<TurretAttack_JuHePao>() != null));
         Assert.Equal(new[] { "\"机关枪\"", "\"0.05/秒\"", "\"1.5/每发子弹\"", "\"暂无\"", "\"聚合炮\"", "\"0.5/秒\"", "\"10/每发子弹\"", "\"暂无\"" },

@@ -310,8 +310,8 @@ namespace UnityEngine
             return "";
         }
 
-        /// <summary>A hierarchy path such as Canvas/开始Button: a scene root, then children by name.</summary>
-        static GameObject Find(string path)
+        /// <summary>A hierarchy path such as Canvas/开始Button: a scene root, then children by name, inactive ones too.</summary>
+        public static GameObject Find(string path)
         {
             var names = path.Split('/');
             var t = roots.FirstOrDefault(r => r.name == names[0])?.transform;
