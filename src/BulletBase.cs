@@ -33,7 +33,7 @@ public class BulletBase : MonoBehaviour
     private void OnTriggerEnter(Collider other)
     {
         // Assumes every collider that enters carries an EnemyBase.
-        other.GetComponent<EnemyBase>().helath -= bullet伤害;
+        other.GetComponent<EnemyBase>().health -= bullet伤害;
         
         //设置一个特效 并且需要把特效删掉 但是在删除时首先需要克隆一个 销毁掉克隆体
         GameObject effectClone=Instantiate(effect,other.transform);

@@ -23,7 +23,7 @@ public class EnemyBase : MonoBehaviour
     //判断丧尸是从左侧出现还是右侧出现
     public string random哪侧;
     //血量
-    public float helath;
+    public float health;
 
     
     
@@ -45,7 +45,7 @@ public class EnemyBase : MonoBehaviour
     private void Update()
     {
         // Rewards one currency and counts one death toward the level's tally of 100.
-        if (helath <= 0)
+        if (health <= 0)
         {
             GameManager.Instance.当前元宝数量 += 1;
             GameManager.Instance.当前关卡敌人死亡数量 += 1;

@@ -178,7 +178,7 @@ public class GameManager : MonoBehaviour
             //添加对应丧尸的脚本
             gameObjectEnemy.AddComponent<EnemyBase>();
             gameObjectEnemy.GetComponent<EnemyBase>().random哪侧="Left";
-            gameObjectEnemy.GetComponent<EnemyBase>().helath = 敌人血量;
+            gameObjectEnemy.GetComponent<EnemyBase>().health = 敌人血量;
             gameObjectEnemy.GetComponent<EnemyBase>().speedWalk = 0.01f;
             
             GameObject gameObjectEnemy2 = Instantiate(list丧尸[index2],transform);
@@ -186,7 +186,7 @@ public class GameManager : MonoBehaviour
 
             gameObjectEnemy2.AddComponent<EnemyBase>();
             gameObjectEnemy2.GetComponent<EnemyBase>().random哪侧="Right";
-            gameObjectEnemy2.GetComponent<EnemyBase>().helath =敌人血量;
+            gameObjectEnemy2.GetComponent<EnemyBase>().health =敌人血量;
             gameObjectEnemy2.GetComponent<EnemyBase>().speedWalk = 0.01f;
             
             //把两只丧尸添加到当前敌人列表中

@@ -79,12 +79,12 @@ public class CombatTests
         Play.Arm("Turret1", "一层左炮管", ammo);
         Play.Run("press Canvas/开始Button");
 
-        for (int i = 0; i < 100 && Play.Enemies().All(e => e.helath == 20); i++)
+        for (int i = 0; i < 100 && Play.Enemies().All(e => e.health == 20); i++)
         {
             Host.Frame();
         }
 
-        Assert.Equal(20 - damage, Play.Enemies().Min(e => e.helath));
+        Assert.Equal(20 - damage, Play.Enemies().Min(e => e.health));
     }
 
     [Fact]
@@ -97,19 +97,19 @@ public class CombatTests
         var muzzle = Host.Find(一层 + "/左边炮位/炮管/Muzzle").transform;
         var target = Host.Find(一层).GetComponent<TurretLook>().currentTarget;
         var enemy = target.parent.GetComponent<EnemyBase>();
-        Assert.Equal(18f, enemy.helath);
+        Assert.Equal(18f, enemy.health);
         Assert.Contains($"赤炎激光炮Bullet (0, 0, 0) line {muzzle.position} to {target.position}", Play.Run("show 赤炎激光炮Bullet"));
         Assert.NotNull(target.Find("赤炎激光炮Effect"));
         Assert.NotNull(muzzle.Find("赤炎激光炮Muzzle"));
         var audio = muzzle.GetComponent<AudioSource>();
         Assert.Equal(("赤炎激光炮Audio", true, true), (audio.clip.name, audio.loop, audio.isPlaying));
 
-        for (int frames = 0; enemy.helath == 18f; frames++)
+        for (int frames = 0; enemy.health == 18f; frames++)
         {
             Assert.InRange(frames, 0, 6);
             Host.Frame();
         }
-        Assert.Equal(16f, enemy.helath);
+        Assert.Equal(16f, enemy.health);
 
         foreach (var e in Play.Enemies())
         {

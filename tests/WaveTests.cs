@@ -16,7 +16,7 @@ public class WaveTests
         Assert.False(Host.Find("Canvas/开始Button").activeSelf);
         Assert.Equal(2, enemies.Count(e => e.random哪侧 == "Left" && Vector3.Distance(e.transform.position, new Vector3(-8, 0, 0)) < 0.1f));
         Assert.Equal(2, enemies.Count(e => e.random哪侧 == "Right" && Vector3.Distance(e.transform.position, new Vector3(8, 0, 0)) < 0.1f));
-        Assert.All(enemies, e => Assert.Equal((20f, 0.01f), (e.helath, e.speedWalk)));
+        Assert.All(enemies, e => Assert.Equal((20f, 0.01f), (e.health, e.speedWalk)));
 
         Play.Run("wait 20");
 
@@ -67,6 +67,6 @@ public class WaveTests
 
         Play.Start("press Canvas/开始Button", fresh: false);
 
-        Assert.All(Play.Enemies(), e => Assert.Equal(721f, e.helath));
+        Assert.All(Play.Enemies(), e => Assert.Equal(721f, e.health));
     }
 }
