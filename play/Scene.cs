@@ -87,12 +87,12 @@ public static class Scene
         var gameManager = gameManagerObject.AddComponent<GameManager>();
         gameManager.bulletJieSuo = bulletJieSuo;
         gameManager.button开始 = button开始;
-        gameManager.button开心关游 = button退出;
+        gameManager.button退出 = button退出;
         gameManager.text元宝 = text元宝;
         gameManager.text当前关卡 = text关卡;
         gameManager.image胜利 = image胜利;
-        button开始.onClick.AddListener(gameManager.Button测试);
-        button退出.onClick.AddListener(gameManager.Button开心关游);
+        button开始.onClick.AddListener(gameManager.Button开始);
+        button退出.onClick.AddListener(gameManager.Button退出);
         gameManagerObject.SetActive(true);
 
         var uiManager = Make("UIManager").AddComponent<UIManager>();

@@ -22,7 +22,7 @@ public class GameManager : MonoBehaviour
     private List<float> listEnemy血量;
 
     public Button button开始;
-    public Button button开心关游;
+    public Button button退出;
     public Text text元宝;
     public Text text当前关卡;
     public Image image胜利;
@@ -267,7 +267,7 @@ public class GameManager : MonoBehaviour
     /// <summary>
     /// 按钮逻辑
     /// </summary>
-    public void Button测试()
+    public void Button开始()
     {
         本轮是否结束 = false;
         
@@ -278,7 +278,7 @@ public class GameManager : MonoBehaviour
     }
 
     // 退出游戏的逻辑
-    public void Button开心关游()
+    public void Button退出()
     {
         Application.Quit();
     }
