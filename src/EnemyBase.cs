@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Walks one of two routes of waypoints, chosen by random哪侧, and pays out currency when its health
+/// Walks one of two routes of waypoints, chosen by 哪侧, and pays out currency when its health
 /// drops to zero.
 /// </summary>
 public class EnemyBase : MonoBehaviour
@@ -21,7 +21,7 @@ public class EnemyBase : MonoBehaviour
     //丧尸的速度
     public float speedWalk;
     //判断丧尸是从左侧出现还是右侧出现
-    public string random哪侧;
+    public string 哪侧;
     //血量
     public float health;
 
@@ -62,7 +62,7 @@ public class EnemyBase : MonoBehaviour
 
         // Only the exact strings "Left" and "Right" move the enemy along a route; any other value
         // leaves it walking straight ahead.
-        if (random哪侧 == "Left")
+        if (哪侧 == "Left")
         {
             //面对前面的物体
             transform.LookAt(currentTarget左侧);
@@ -84,7 +84,7 @@ public class EnemyBase : MonoBehaviour
             }
         }
 
-        if (random哪侧 == "Right")
+        if (哪侧 == "Right")
         {
             transform.LookAt(currentTarget右侧);
             

@@ -177,7 +177,7 @@ public class GameManager : MonoBehaviour
             
             //添加对应丧尸的脚本
             gameObjectEnemy.AddComponent<EnemyBase>();
-            gameObjectEnemy.GetComponent<EnemyBase>().random哪侧="Left";
+            gameObjectEnemy.GetComponent<EnemyBase>().哪侧="Left";
             gameObjectEnemy.GetComponent<EnemyBase>().health = 敌人血量;
             gameObjectEnemy.GetComponent<EnemyBase>().speedWalk = 0.01f;
             
@@ -185,7 +185,7 @@ public class GameManager : MonoBehaviour
             gameObjectEnemy2.transform.position = new Vector3(8, 0, 0);
 
             gameObjectEnemy2.AddComponent<EnemyBase>();
-            gameObjectEnemy2.GetComponent<EnemyBase>().random哪侧="Right";
+            gameObjectEnemy2.GetComponent<EnemyBase>().哪侧="Right";
             gameObjectEnemy2.GetComponent<EnemyBase>().health =敌人血量;
             gameObjectEnemy2.GetComponent<EnemyBase>().speedWalk = 0.01f;
             

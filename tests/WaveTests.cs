@@ -14,8 +14,8 @@ public class WaveTests
         var enemies = Play.Enemies();
         Assert.Equal(4, enemies.Length);
         Assert.False(Host.Find("Canvas/开始Button").activeSelf);
-        Assert.Equal(2, enemies.Count(e => e.random哪侧 == "Left" && Vector3.Distance(e.transform.position, new Vector3(-8, 0, 0)) < 0.1f));
-        Assert.Equal(2, enemies.Count(e => e.random哪侧 == "Right" && Vector3.Distance(e.transform.position, new Vector3(8, 0, 0)) < 0.1f));
+        Assert.Equal(2, enemies.Count(e => e.哪侧 == "Left" && Vector3.Distance(e.transform.position, new Vector3(-8, 0, 0)) < 0.1f));
+        Assert.Equal(2, enemies.Count(e => e.哪侧 == "Right" && Vector3.Distance(e.transform.position, new Vector3(8, 0, 0)) < 0.1f));
         Assert.All(enemies, e => Assert.Equal((20f, 0.01f), (e.health, e.speedWalk)));
 
         Play.Run("wait 20");
