@@ -124,7 +124,4 @@ namespace UnityEngine
     {
         public HeaderAttribute(string header) { }
     }
-
-    /// <summary>Empty: the scripts only name it in a using directive.</summary>
-    public class GraphicsBuffer { }
 }
