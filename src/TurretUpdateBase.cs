@@ -96,8 +96,7 @@ public class TurretUpdateBase : MonoBehaviour
     protected string 幽灵炮攻速 = "0.5/秒";
     protected string 幽灵炮伤害 = "10/每发子弹";
     /// <summary>
-    /// The two beam types show "一直" as their rate. The load and select calls pass that literal
-    /// rather than these fields, so editing these two rate fields does not change what is shown.
+    /// The two beam types show "一直" as their rate.
     /// </summary>
     protected string 赤炎激光炮攻速 = "一直";
     protected string 赤炎激光炮伤害 = "20/秒";
@@ -635,16 +634,14 @@ public class TurretUpdateBase : MonoBehaviour
         if (PlayerPrefs.GetString(哪个塔 + "一层左炮管") == "赤炎激光炮")
         {
             左边炮位_基座位置_1层.AddComponent<TurretAttack_ChiYan>();
-            // Beam types pass "一直" directly as the rate text, matching the value in the 赤炎激光炮攻速
-            // field.
-            炮塔数据加载专用(一层左炮管Name, 一层左炮管攻速, 一层左炮管伤害, 一层左炮管技能, "赤炎激光炮", "一直", 赤炎激光炮伤害, "暂无");
+            炮塔数据加载专用(一层左炮管Name, 一层左炮管攻速, 一层左炮管伤害, 一层左炮管技能, "赤炎激光炮", 赤炎激光炮攻速, 赤炎激光炮伤害, "暂无");
             button一层左炮管添加.gameObject.SetActive(false);
         }
 
         if (PlayerPrefs.GetString(哪个塔 + "一层中炮管") == "赤炎激光炮")
         {
             中间炮位_基座位置_1层.AddComponent<TurretAttack_ChiYan>();
-            炮塔数据加载专用(一层中炮管Name, 一层中炮管攻速, 一层中炮管伤害, 一层中炮管技能, "赤炎激光炮", "一直", 赤炎激光炮伤害, "暂无");
+            炮塔数据加载专用(一层中炮管Name, 一层中炮管攻速, 一层中炮管伤害, 一层中炮管技能, "赤炎激光炮", 赤炎激光炮攻速, 赤炎激光炮伤害, "暂无");
             button一层中炮管添加.gameObject.SetActive(false);
 
         }
@@ -652,7 +649,7 @@ public class TurretUpdateBase : MonoBehaviour
         if (PlayerPrefs.GetString(哪个塔 + "一层右炮管") == "赤炎激光炮")
         {
             右边炮位_基座位置_1层.AddComponent<TurretAttack_ChiYan>();
-            炮塔数据加载专用(一层右炮管Name, 一层右炮管攻速, 一层右炮管伤害, 一层右炮管技能, "赤炎激光炮", "一直", 赤炎激光炮伤害, "暂无");
+            炮塔数据加载专用(一层右炮管Name, 一层右炮管攻速, 一层右炮管伤害, 一层右炮管技能, "赤炎激光炮", 赤炎激光炮攻速, 赤炎激光炮伤害, "暂无");
             button一层右炮管添加.gameObject.SetActive(false);
 
         }
@@ -662,21 +659,21 @@ public class TurretUpdateBase : MonoBehaviour
         if (PlayerPrefs.GetString(哪个塔 + "二层左炮管") == "赤炎激光炮")
         {
             左边炮位_基座位置_2层.AddComponent<TurretAttack_ChiYan>();
-            炮塔数据加载专用(二层左炮管Name, 二层左炮管攻速, 二层左炮管伤害, 二层左炮管技能, "赤炎激光炮", "一直", 赤炎激光炮伤害, "暂无");
+            炮塔数据加载专用(二层左炮管Name, 二层左炮管攻速, 二层左炮管伤害, 二层左炮管技能, "赤炎激光炮", 赤炎激光炮攻速, 赤炎激光炮伤害, "暂无");
             button二层左炮管添加.gameObject.SetActive(false);
         }
 
         if (PlayerPrefs.GetString(哪个塔 + "二层中炮管") == "赤炎激光炮")
         {
             中间炮位_基座位置_2层.AddComponent<TurretAttack_ChiYan>();
-            炮塔数据加载专用(二层中炮管Name, 二层中炮管攻速, 二层中炮管伤害, 二层中炮管技能, "赤炎激光炮", "一直", 赤炎激光炮伤害, "暂无");
+            炮塔数据加载专用(二层中炮管Name, 二层中炮管攻速, 二层中炮管伤害, 二层中炮管技能, "赤炎激光炮", 赤炎激光炮攻速, 赤炎激光炮伤害, "暂无");
             button二层中炮管添加.gameObject.SetActive(false);
         }
 
         if (PlayerPrefs.GetString(哪个塔 + "二层右炮管") == "赤炎激光炮")
         {
             右边炮位_基座位置_2层.AddComponent<TurretAttack_ChiYan>();
-            炮塔数据加载专用(二层右炮管Name, 二层右炮管攻速, 二层右炮管伤害, 二层右炮管技能, "赤炎激光炮", "一直", 赤炎激光炮伤害, "暂无");
+            炮塔数据加载专用(二层右炮管Name, 二层右炮管攻速, 二层右炮管伤害, 二层右炮管技能, "赤炎激光炮", 赤炎激光炮攻速, 赤炎激光炮伤害, "暂无");
             button二层右炮管添加.gameObject.SetActive(false);
 
         }
@@ -685,7 +682,7 @@ public class TurretUpdateBase : MonoBehaviour
         if (PlayerPrefs.GetString(哪个塔 + "三层左炮管") == "赤炎激光炮")
         {
             左边炮位_基座位置_3层.AddComponent<TurretAttack_ChiYan>();
-            炮塔数据加载专用(三层左炮管Name, 三层左炮管攻速, 三层左炮管伤害, 三层左炮管技能, "赤炎激光炮", "一直", 赤炎激光炮伤害, "暂无");
+            炮塔数据加载专用(三层左炮管Name, 三层左炮管攻速, 三层左炮管伤害, 三层左炮管技能, "赤炎激光炮", 赤炎激光炮攻速, 赤炎激光炮伤害, "暂无");
             button三层左炮管添加.gameObject.SetActive(false);
 
         }
@@ -693,7 +690,7 @@ public class TurretUpdateBase : MonoBehaviour
         if (PlayerPrefs.GetString(哪个塔 + "三层中炮管") == "赤炎激光炮")
         {
             中间炮位_基座位置_3层.AddComponent<TurretAttack_ChiYan>();
-            炮塔数据加载专用(三层中炮管Name, 三层中炮管攻速, 三层中炮管伤害, 三层中炮管技能, "赤炎激光炮", "一直", 赤炎激光炮伤害, "暂无");
+            炮塔数据加载专用(三层中炮管Name, 三层中炮管攻速, 三层中炮管伤害, 三层中炮管技能, "赤炎激光炮", 赤炎激光炮攻速, 赤炎激光炮伤害, "暂无");
             button三层中炮管添加.gameObject.SetActive(false);
 
         }
@@ -701,7 +698,7 @@ public class TurretUpdateBase : MonoBehaviour
         if (PlayerPrefs.GetString(哪个塔 + "三层右炮管") == "赤炎激光炮")
         {
             右边炮位_基座位置_3层.AddComponent<TurretAttack_ChiYan>();
-            炮塔数据加载专用(三层右炮管Name, 三层右炮管攻速, 三层右炮管伤害, 三层右炮管技能, "赤炎激光炮", "一直", 赤炎激光炮伤害, "暂无");
+            炮塔数据加载专用(三层右炮管Name, 三层右炮管攻速, 三层右炮管伤害, 三层右炮管技能, "赤炎激光炮", 赤炎激光炮攻速, 赤炎激光炮伤害, "暂无");
             button三层右炮管添加.gameObject.SetActive(false);
         }
 
@@ -710,14 +707,14 @@ public class TurretUpdateBase : MonoBehaviour
         if (PlayerPrefs.GetString(哪个塔 + "一层左炮管") == "雷电激光炮")
         {
             左边炮位_基座位置_1层.AddComponent<TurretAttack_LeiDian>();
-            炮塔数据加载专用(一层左炮管Name, 一层左炮管攻速, 一层左炮管伤害, 一层左炮管技能, "雷电激光炮", "一直", 雷电激光炮伤害, "暂无");
+            炮塔数据加载专用(一层左炮管Name, 一层左炮管攻速, 一层左炮管伤害, 一层左炮管技能, "雷电激光炮", 雷电激光炮攻速, 雷电激光炮伤害, "暂无");
             button一层左炮管添加.gameObject.SetActive(false);
         }
 
         if (PlayerPrefs.GetString(哪个塔 + "一层中炮管") == "雷电激光炮")
         {
             中间炮位_基座位置_1层.AddComponent<TurretAttack_LeiDian>();
-            炮塔数据加载专用(一层中炮管Name, 一层中炮管攻速, 一层中炮管伤害, 一层中炮管技能, "雷电激光炮", "一直", 雷电激光炮伤害, "暂无");
+            炮塔数据加载专用(一层中炮管Name, 一层中炮管攻速, 一层中炮管伤害, 一层中炮管技能, "雷电激光炮", 雷电激光炮攻速, 雷电激光炮伤害, "暂无");
             button一层中炮管添加.gameObject.SetActive(false);
 
         }
@@ -725,7 +722,7 @@ public class TurretUpdateBase : MonoBehaviour
         if (PlayerPrefs.GetString(哪个塔 + "一层右炮管") == "雷电激光炮")
         {
             右边炮位_基座位置_1层.AddComponent<TurretAttack_LeiDian>();
-            炮塔数据加载专用(一层右炮管Name, 一层右炮管攻速, 一层右炮管伤害, 一层右炮管技能, "雷电激光炮", "一直", 雷电激光炮伤害, "暂无");
+            炮塔数据加载专用(一层右炮管Name, 一层右炮管攻速, 一层右炮管伤害, 一层右炮管技能, "雷电激光炮", 雷电激光炮攻速, 雷电激光炮伤害, "暂无");
             button一层右炮管添加.gameObject.SetActive(false);
 
         }
@@ -735,21 +732,21 @@ public class TurretUpdateBase : MonoBehaviour
         if (PlayerPrefs.GetString(哪个塔 + "二层左炮管") == "雷电激光炮")
         {
             左边炮位_基座位置_2层.AddComponent<TurretAttack_LeiDian>();
-            炮塔数据加载专用(二层左炮管Name, 二层左炮管攻速, 二层左炮管伤害, 二层左炮管技能, "雷电激光炮", "一直", 雷电激光炮伤害, "暂无");
+            炮塔数据加载专用(二层左炮管Name, 二层左炮管攻速, 二层左炮管伤害, 二层左炮管技能, "雷电激光炮", 雷电激光炮攻速, 雷电激光炮伤害, "暂无");
             button二层左炮管添加.gameObject.SetActive(false);
         }
 
         if (PlayerPrefs.GetString(哪个塔 + "二层中炮管") == "雷电激光炮")
         {
             中间炮位_基座位置_2层.AddComponent<TurretAttack_LeiDian>();
-            炮塔数据加载专用(二层中炮管Name, 二层中炮管攻速, 二层中炮管伤害, 二层中炮管技能, "雷电激光炮", "一直", 雷电激光炮伤害, "暂无");
+            炮塔数据加载专用(二层中炮管Name, 二层中炮管攻速, 二层中炮管伤害, 二层中炮管技能, "雷电激光炮", 雷电激光炮攻速, 雷电激光炮伤害, "暂无");
             button二层中炮管添加.gameObject.SetActive(false);
         }
 
         if (PlayerPrefs.GetString(哪个塔 + "二层右炮管") == "雷电激光炮")
         {
             右边炮位_基座位置_2层.AddComponent<TurretAttack_LeiDian>();
-            炮塔数据加载专用(二层右炮管Name, 二层右炮管攻速, 二层右炮管伤害, 二层右炮管技能, "雷电激光炮", "一直", 雷电激光炮伤害, "暂无");
+            炮塔数据加载专用(二层右炮管Name, 二层右炮管攻速, 二层右炮管伤害, 二层右炮管技能, "雷电激光炮", 雷电激光炮攻速, 雷电激光炮伤害, "暂无");
             button二层右炮管添加.gameObject.SetActive(false);
 
         }
@@ -758,7 +755,7 @@ public class TurretUpdateBase : MonoBehaviour
         if (PlayerPrefs.GetString(哪个塔 + "三层左炮管") == "雷电激光炮")
         {
             左边炮位_基座位置_3层.AddComponent<TurretAttack_LeiDian>();
-            炮塔数据加载专用(三层左炮管Name, 三层左炮管攻速, 三层左炮管伤害, 三层左炮管技能, "雷电激光炮", "一直", 雷电激光炮伤害, "暂无");
+            炮塔数据加载专用(三层左炮管Name, 三层左炮管攻速, 三层左炮管伤害, 三层左炮管技能, "雷电激光炮", 雷电激光炮攻速, 雷电激光炮伤害, "暂无");
             button三层左炮管添加.gameObject.SetActive(false);
 
         }
@@ -766,7 +763,7 @@ public class TurretUpdateBase : MonoBehaviour
         if (PlayerPrefs.GetString(哪个塔 + "三层中炮管") == "雷电激光炮")
         {
             中间炮位_基座位置_3层.AddComponent<TurretAttack_LeiDian>();
-            炮塔数据加载专用(三层中炮管Name, 三层中炮管攻速, 三层中炮管伤害, 三层中炮管技能, "雷电激光炮", "一直", 雷电激光炮伤害, "暂无");
+            炮塔数据加载专用(三层中炮管Name, 三层中炮管攻速, 三层中炮管伤害, 三层中炮管技能, "雷电激光炮", 雷电激光炮攻速, 雷电激光炮伤害, "暂无");
             button三层中炮管添加.gameObject.SetActive(false);
 
         }
@@ -774,7 +771,7 @@ public class TurretUpdateBase : MonoBehaviour
         if (PlayerPrefs.GetString(哪个塔 + "三层右炮管") == "雷电激光炮")
         {
             右边炮位_基座位置_3层.AddComponent<TurretAttack_LeiDian>();
-            炮塔数据加载专用(三层右炮管Name, 三层右炮管攻速, 三层右炮管伤害, 三层右炮管技能, "雷电激光炮", "一直", 雷电激光炮伤害, "暂无");
+            炮塔数据加载专用(三层右炮管Name, 三层右炮管攻速, 三层右炮管伤害, 三层右炮管技能, "雷电激光炮", 雷电激光炮攻速, 雷电激光炮伤害, "暂无");
             button三层右炮管添加.gameObject.SetActive(false);
         }
 
@@ -1065,48 +1062,47 @@ public class TurretUpdateBase : MonoBehaviour
             if (当前炮管位置 == "一层左炮管")
             {
                 左边炮位_基座位置_1层.AddComponent<TurretAttack_ChiYan>();
-                // Beam types show the fixed text "一直" as their rate.
-                SetData专用(一层左炮管Name, 一层左炮管攻速, 一层左炮管伤害, 一层左炮管技能, "赤炎激光炮", "一直", 赤炎激光炮伤害, "暂无");
+                SetData专用(一层左炮管Name, 一层左炮管攻速, 一层左炮管伤害, 一层左炮管技能, "赤炎激光炮", 赤炎激光炮攻速, 赤炎激光炮伤害, "暂无");
             }
             if (当前炮管位置 == "一层中炮管")
             {
                 中间炮位_基座位置_1层.AddComponent<TurretAttack_ChiYan>();
-                SetData专用(一层中炮管Name, 一层中炮管攻速, 一层中炮管伤害, 一层中炮管技能, "赤炎激光炮", "一直", 赤炎激光炮伤害, "暂无");
+                SetData专用(一层中炮管Name, 一层中炮管攻速, 一层中炮管伤害, 一层中炮管技能, "赤炎激光炮", 赤炎激光炮攻速, 赤炎激光炮伤害, "暂无");
             }
             if (当前炮管位置 == "一层右炮管")
             {
                 右边炮位_基座位置_1层.AddComponent<TurretAttack_ChiYan>();
-                SetData专用(一层右炮管Name, 一层右炮管攻速, 一层右炮管伤害, 一层右炮管技能, "赤炎激光炮", "一直", 赤炎激光炮伤害, "暂无");
+                SetData专用(一层右炮管Name, 一层右炮管攻速, 一层右炮管伤害, 一层右炮管技能, "赤炎激光炮", 赤炎激光炮攻速, 赤炎激光炮伤害, "暂无");
             }
             if (当前炮管位置 == "二层左炮管")
             {
                 左边炮位_基座位置_2层.AddComponent<TurretAttack_ChiYan>();
-                SetData专用(二层左炮管Name, 二层左炮管攻速, 二层左炮管伤害, 二层左炮管技能, "赤炎激光炮", "一直", 赤炎激光炮伤害, "暂无");
+                SetData专用(二层左炮管Name, 二层左炮管攻速, 二层左炮管伤害, 二层左炮管技能, "赤炎激光炮", 赤炎激光炮攻速, 赤炎激光炮伤害, "暂无");
             }
             if (当前炮管位置 == "二层中炮管")
             {
                 中间炮位_基座位置_2层.AddComponent<TurretAttack_ChiYan>();
-                SetData专用(二层中炮管Name, 二层中炮管攻速, 二层中炮管伤害, 二层中炮管技能, "赤炎激光炮", "一直", 赤炎激光炮伤害, "暂无");
+                SetData专用(二层中炮管Name, 二层中炮管攻速, 二层中炮管伤害, 二层中炮管技能, "赤炎激光炮", 赤炎激光炮攻速, 赤炎激光炮伤害, "暂无");
             }
             if (当前炮管位置 == "二层右炮管")
             {
                 右边炮位_基座位置_2层.AddComponent<TurretAttack_ChiYan>();
-                SetData专用(二层右炮管Name, 二层右炮管攻速, 二层右炮管伤害, 二层右炮管技能, "赤炎激光炮", "一直", 赤炎激光炮伤害, "暂无");
+                SetData专用(二层右炮管Name, 二层右炮管攻速, 二层右炮管伤害, 二层右炮管技能, "赤炎激光炮", 赤炎激光炮攻速, 赤炎激光炮伤害, "暂无");
             }
             if (当前炮管位置 == "三层左炮管")
             {
                 左边炮位_基座位置_3层.AddComponent<TurretAttack_ChiYan>();
-                SetData专用(三层左炮管Name, 三层左炮管攻速, 三层左炮管伤害, 三层左炮管技能, "赤炎激光炮", "一直", 赤炎激光炮伤害, "暂无");
+                SetData专用(三层左炮管Name, 三层左炮管攻速, 三层左炮管伤害, 三层左炮管技能, "赤炎激光炮", 赤炎激光炮攻速, 赤炎激光炮伤害, "暂无");
             }
             if (当前炮管位置 == "三层中炮管")
             {
                 中间炮位_基座位置_3层.AddComponent<TurretAttack_ChiYan>();
-                SetData专用(三层中炮管Name, 三层中炮管攻速, 三层中炮管伤害, 三层中炮管技能, "赤炎激光炮", "一直", 赤炎激光炮伤害, "暂无");
+                SetData专用(三层中炮管Name, 三层中炮管攻速, 三层中炮管伤害, 三层中炮管技能, "赤炎激光炮", 赤炎激光炮攻速, 赤炎激光炮伤害, "暂无");
             }
             if (当前炮管位置 == "三层右炮管")
             {
                 右边炮位_基座位置_3层.AddComponent<TurretAttack_ChiYan>();
-                SetData专用(三层右炮管Name, 三层右炮管攻速, 三层右炮管伤害, 三层右炮管技能, "赤炎激光炮", "一直", 赤炎激光炮伤害, "暂无");
+                SetData专用(三层右炮管Name, 三层右炮管攻速, 三层右炮管伤害, 三层右炮管技能, "赤炎激光炮", 赤炎激光炮攻速, 赤炎激光炮伤害, "暂无");
             }
         }
 
@@ -1116,47 +1112,47 @@ public class TurretUpdateBase : MonoBehaviour
             if (当前炮管位置 == "一层左炮管")
             {
                 左边炮位_基座位置_1层.AddComponent<TurretAttack_LeiDian>();
-                SetData专用(一层左炮管Name, 一层左炮管攻速, 一层左炮管伤害, 一层左炮管技能, "雷电激光炮", "一直", 雷电激光炮伤害, "暂无");
+                SetData专用(一层左炮管Name, 一层左炮管攻速, 一层左炮管伤害, 一层左炮管技能, "雷电激光炮", 雷电激光炮攻速, 雷电激光炮伤害, "暂无");
             }
             if (当前炮管位置 == "一层中炮管")
             {
                 中间炮位_基座位置_1层.AddComponent<TurretAttack_LeiDian>();
-                SetData专用(一层中炮管Name, 一层中炮管攻速, 一层中炮管伤害, 一层中炮管技能, "雷电激光炮", "一直", 雷电激光炮伤害, "暂无");
+                SetData专用(一层中炮管Name, 一层中炮管攻速, 一层中炮管伤害, 一层中炮管技能, "雷电激光炮", 雷电激光炮攻速, 雷电激光炮伤害, "暂无");
             }
             if (当前炮管位置 == "一层右炮管")
             {
                 右边炮位_基座位置_1层.AddComponent<TurretAttack_LeiDian>();
-                SetData专用(一层右炮管Name, 一层右炮管攻速, 一层右炮管伤害, 一层右炮管技能, "雷电激光炮", "一直", 雷电激光炮伤害, "暂无");
+                SetData专用(一层右炮管Name, 一层右炮管攻速, 一层右炮管伤害, 一层右炮管技能, "雷电激光炮", 雷电激光炮攻速, 雷电激光炮伤害, "暂无");
             }
             if (当前炮管位置 == "二层左炮管")
             {
                 左边炮位_基座位置_2层.AddComponent<TurretAttack_LeiDian>();
-                SetData专用(二层左炮管Name, 二层左炮管攻速, 二层左炮管伤害, 二层左炮管技能, "雷电激光炮", "一直", 雷电激光炮伤害, "暂无");
+                SetData专用(二层左炮管Name, 二层左炮管攻速, 二层左炮管伤害, 二层左炮管技能, "雷电激光炮", 雷电激光炮攻速, 雷电激光炮伤害, "暂无");
             }
             if (当前炮管位置 == "二层中炮管")
             {
                 中间炮位_基座位置_2层.AddComponent<TurretAttack_LeiDian>();
-                SetData专用(二层中炮管Name, 二层中炮管攻速, 二层中炮管伤害, 二层中炮管技能, "雷电激光炮", "一直", 雷电激光炮伤害, "暂无");
+                SetData专用(二层中炮管Name, 二层中炮管攻速, 二层中炮管伤害, 二层中炮管技能, "雷电激光炮", 雷电激光炮攻速, 雷电激光炮伤害, "暂无");
             }
             if (当前炮管位置 == "二层右炮管")
             {
                 右边炮位_基座位置_2层.AddComponent<TurretAttack_LeiDian>();
-                SetData专用(二层右炮管Name, 二层右炮管攻速, 二层右炮管伤害, 二层右炮管技能, "雷电激光炮", "一直", 雷电激光炮伤害, "暂无");
+                SetData专用(二层右炮管Name, 二层右炮管攻速, 二层右炮管伤害, 二层右炮管技能, "雷电激光炮", 雷电激光炮攻速, 雷电激光炮伤害, "暂无");
             }
             if (当前炮管位置 == "三层左炮管")
             {
                 左边炮位_基座位置_3层.AddComponent<TurretAttack_LeiDian>();
-                SetData专用(三层左炮管Name, 三层左炮管攻速, 三层左炮管伤害, 三层左炮管技能, "雷电激光炮", "一直", 雷电激光炮伤害, "暂无");
+                SetData专用(三层左炮管Name, 三层左炮管攻速, 三层左炮管伤害, 三层左炮管技能, "雷电激光炮", 雷电激光炮攻速, 雷电激光炮伤害, "暂无");
             }
             if (当前炮管位置 == "三层中炮管")
             {
                 中间炮位_基座位置_3层.AddComponent<TurretAttack_LeiDian>();
-                SetData专用(三层中炮管Name, 三层中炮管攻速, 三层中炮管伤害, 三层中炮管技能, "雷电激光炮", "一直", 雷电激光炮伤害, "暂无");
+                SetData专用(三层中炮管Name, 三层中炮管攻速, 三层中炮管伤害, 三层中炮管技能, "雷电激光炮", 雷电激光炮攻速, 雷电激光炮伤害, "暂无");
             }
             if (当前炮管位置 == "三层右炮管")
             {
                 右边炮位_基座位置_3层.AddComponent<TurretAttack_LeiDian>();
-                SetData专用(三层右炮管Name, 三层右炮管攻速, 三层右炮管伤害, 三层右炮管技能, "雷电激光炮", "一直", 雷电激光炮伤害, "暂无");
+                SetData专用(三层右炮管Name, 三层右炮管攻速, 三层右炮管伤害, 三层右炮管技能, "雷电激光炮", 雷电激光炮攻速, 雷电激光炮伤害, "暂无");
             }
         }
 
