@@ -105,7 +105,7 @@ public class BulletJieSuo : MonoBehaviour
     public void 广告奖励(string id, string name, bool isLook)
     {
         //判断广告是否看完
-        if (id == GameManager.Instance.奖励广告ID & isLook == true)
+        if (id == GameManager.Instance.奖励广告ID && isLook)
         {
             //判断当前选择子弹时，对应的炮塔
             if (bulletChange.当前炮塔 == "Turret1")

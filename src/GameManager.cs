@@ -105,9 +105,7 @@ public class GameManager : MonoBehaviour
         // list.
         for (int i = 1; i <= 50; i++)
         {
-            GameObject gameObjectLoad丧尸 =
-                Resources.Load<GameObject>("Enemys/01Enemy_丧尸小怪/Prefabs/Zombie" + i);
-            list丧尸.Add(gameObjectLoad丧尸);
+            list丧尸.Add(Resources.Load<GameObject>("Enemys/01Enemy_丧尸小怪/Prefabs/Zombie" + i));
         }
 
         listEnemy血量 = new List<float>();
@@ -121,7 +119,7 @@ public class GameManager : MonoBehaviour
             }
             else if (i > 35 )
             {
-                listEnemy血量.Add((i * 20+1));
+                listEnemy血量.Add(i * 20 + 1);
             }
         }
         

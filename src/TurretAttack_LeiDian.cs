@@ -24,8 +24,7 @@ public class TurretAttack_LeiDian : TurretAttack_LaserBase
         //激光塔的伤害与别的不同
         if (transform.parent.GetComponent<TurretLook>().currentTarget != null && Time.time > attackNext)
         {
-            (transform.parent.GetComponent<TurretLook>().currentTarget.parent).GetComponent<EnemyBase>().health -=
-                2f;
+            transform.parent.GetComponent<TurretLook>().currentTarget.parent.GetComponent<EnemyBase>().health -= 2f;
             attackNext = Time.time + attackRate;
         }
     }

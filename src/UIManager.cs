@@ -43,7 +43,7 @@ public class UIManager : MonoBehaviour
                 //判断是否点击到这几个枪
                 if (rayHit.collider.tag == "Turret")
                 {
-                    if (rayHit.collider.name == ("Turret1"))
+                    if (rayHit.collider.name == "Turret1")
                     {
                         升级解锁Panel_Turret1.SetActive(true);
 
@@ -52,14 +52,14 @@ public class UIManager : MonoBehaviour
                         Time.timeScale = 0;
                     }
 
-                    if (rayHit.collider.name == ("Turret2"))
+                    if (rayHit.collider.name == "Turret2")
                     {
                         升级解锁Panel_Turret2.SetActive(true);
 
                         Time.timeScale = 0;
                     }
 
-                    if (rayHit.collider.name == ("Turret3"))
+                    if (rayHit.collider.name == "Turret3")
                     {
                         升级解锁Panel_Turret3.SetActive(true);
 
@@ -67,7 +67,7 @@ public class UIManager : MonoBehaviour
                     }
 
 
-                    if (rayHit.collider.name == ("Turret4"))
+                    if (rayHit.collider.name == "Turret4")
                     {
                         升级解锁Panel_Turret4.SetActive(true);
 
