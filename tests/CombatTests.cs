@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Issue 4: armed turrets find, shoot and kill enemies; kills pay coins.</summary>
+/// <summary>Armed turrets find, shoot and kill enemies; kills pay coins.</summary>
 public class CombatTests
 {
     const string 一层 = "Turret1/基座位置_1层";

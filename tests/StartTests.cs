@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Issue 2: the game starts, shows, saves and quits.</summary>
+/// <summary>The game starts, shows, saves and quits.</summary>
 public class StartTests
 {
     [Fact]

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Issue 5: the upgrade screen buys ammo for a slot with coins or an ad and keeps it.</summary>
+/// <summary>The upgrade screen buys ammo for a slot with coins or an ad and keeps it.</summary>
 public class UpgradeTests
 {
     const string 面板 = "Canvas/升级解锁Panel_Turret1";

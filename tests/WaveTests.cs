@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Issue 3: waves spawn and walk; a level repeats or ends in victory.</summary>
+/// <summary>Waves spawn and walk; a level repeats or ends in victory.</summary>
 public class WaveTests
 {
     [Fact]
